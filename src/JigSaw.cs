@@ -1,0 +1,118 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+public class JigSaw : MonoBehaviour
+{
+	private ArrayList settledObjects;
+
+	private ArrayList setUpObjects;
+
+	private int objCounter;
+
+	public string CompleteionCallBack;
+
+	private void Start()
+	{
+		this.settledObjects = new ArrayList();
+		this.setUpObjects = new ArrayList();
+		// Pieces are paired by child index, so "setUpObjects" needs at least as many children as
+		// "settledObjects".
+		for (int i = 0; i < GameObject.Find("settledObjects").transform.childCount; i++)
+		{
+			GameObject gameObject = GameObject.Find("setUpObjects").transform.GetChild(i).transform.gameObject;
+			this.setUpObjects.Add(gameObject);
+			GameObject gameObject2 = GameObject.Find("settledObjects").transform.GetChild(i).transform.gameObject;
+			this.settledObjects.Add(gameObject2);
+		}
+	}
+
+	private void Update()
+	{
+		for (int i = 0; i < this.setUpObjects.Count; i++)
+		{
+			GameObject gameObject = (GameObject)this.setUpObjects[i];
+			GameObject gameObject2 = (GameObject)this.settledObjects[i];
+			// Only the piece tagged "1", the one currently offered, can settle. Retagging it to
+			// "2" stops it settling twice.
+			if (gameObject.GetComponent<Collider>().bounds.Intersects(gameObject2.GetComponent<Collider>().bounds) && gameObject.tag.Equals("1"))
+			{
+				gameObject.tag = "2";
+				base.StartCoroutine(this.starsAnim(gameObject2));
+				this.objCounter++;
+				gameObject.GetComponent<Renderer>().enabled = false;
+				gameObject2.GetComponent<Renderer>().enabled = true;
+				iTween.PunchScale(gameObject2, iTween.Hash(new object[]
+				{
+					"x",
+					0.2f,
+					"y",
+					0.2f,
+					"time",
+					1f
+				}));
+				gameObject.SetActive(false);
+				// After the last piece the completion callback is sent; otherwise another piece is
+				// offered.
+				if (this.objCounter != this.setUpObjects.Count)
+				{
+					this.postPieceAdjusting();
+				}
+				else if (this.CompleteionCallBack != null && !this.CompleteionCallBack.Equals(string.Empty))
+				{
+					base.gameObject.SendMessage(this.CompleteionCallBack);
+				}
+			}
+		}
+	}
+
+	private IEnumerator starsAnim(GameObject obj)
+	{
+		// Random.Range with ints excludes the maximum, so SPARKLE1 to SPARKLE4 are the only sounds
+		// played.
+		GameObject.Find("SPARKLE" + UnityEngine.Random.Range(1, 5)).GetComponent<AudioSource>().Play();
+		GameObject.Find("newStar").transform.position = obj.transform.position;
+		GameObject.Find("newStar").GetComponent<ParticleSystem>().Play();
+		yield return new WaitForSeconds(0.5f);
+		GameObject.Find("newStar").GetComponent<ParticleSystem>().Stop();
+		yield break;
+	}
+
+	private void postPieceAdjusting()
+	{
+		// The indexes are fixed at 0–21, so at least 22 pieces are needed. The retry recursion
+		// never ends if no untagged piece remains.
+		int pieceIndex = UnityEngine.Random.Range(0, 22);
+		Debug.Log("random piece is " + pieceIndex);
+		GameObject piece = (GameObject)this.setUpObjects[pieceIndex];
+		if (!piece.tag.Equals("1") && !piece.tag.Equals("2"))
+		{
+			piece.tag = "1";
+			GameObject.Find("thinkSound").GetComponent<AudioSource>().PlayDelayed(0.5f);
+			iTween.MoveTo(piece, iTween.Hash(new object[]
+			{
+				"x",
+				GameObject.Find("pPos").transform.position.x,
+				"y",
+				GameObject.Find("pPos").transform.position.y,
+				"time",
+				1f,
+				"easeType",
+				iTween.EaseType.easeInOutBack
+			}));
+			iTween.RotateTo(piece, iTween.Hash(new object[]
+			{
+				"z",
+				900,
+				"speed",
+				220,
+				"easeType",
+				iTween.EaseType.linear
+			}));
+		}
+		else
+		{
+			this.postPieceAdjusting();
+		}
+	}
+}
