@@ -127,7 +127,7 @@ public class AutoType : MonoBehaviour {
             }
             if (obj2!=null) {
             obj2.GetComponent<Image>().color = new Color(1f,1f,1f,obj2.GetComponent<Image>().color.a + 0.032f);
-                if(obj2.GetComponent<Image>().color.a<=0){fadeStart=false;}
+                if(obj2.GetComponent<Image>().color.a>=1){fadeStart=false;}
             }
         }
     }

@@ -559,9 +559,7 @@ public class DragAlphaINCMulti : MonoBehaviour
 			}
 			if(spr9!=null)
 			{
-				// Here the left-edge test uses "<" while the other sprites use ">". The x
-				// condition differs from the rest.
-				if(gameObject.transform.position.x<spr9.transform.position.x + spr9.GetBounds().min.x / 2f)
+				if(gameObject.transform.position.x>spr9.transform.position.x + spr9.GetBounds().min.x / 2f)
 				{
 					if(gameObject.transform.position.y>spr9.transform.position.y + spr9.GetBounds().min.y / 2f)
 					{

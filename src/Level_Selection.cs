@@ -30,7 +30,7 @@ public class Level_Selection : MonoBehaviour {
 				yield return new WaitForSeconds(00.0f);
 
 				// With a default of true, a level that has no saved key stays locked. Only levels
-				// 2 to 10 are checked here.
+				// 2 to 12 are checked here.
 				if(!PlayerPrefsX.GetBool("level2",true)){
 						lockCheck(2);
 				}
@@ -60,6 +60,12 @@ public class Level_Selection : MonoBehaviour {
 				}
 				if(!PlayerPrefsX.GetBool("level10",true)){
 						lockCheck(10);
+				}
+				if(!PlayerPrefsX.GetBool("level11",true)){
+						lockCheck(11);
+				}
+				if(!PlayerPrefsX.GetBool("level12",true)){
+						lockCheck(12);
 				}
 
 		}

@@ -22,6 +22,7 @@ public class My_Menu : MonoBehaviour {
 			btn_more_Fun=GameObject.Find("Btn_More_Fun");
 			btn_rate_Us=GameObject.Find("Btn_Rate_Us");
 			btn_Exit=GameObject.Find("Btn_Exit");
+			StartCoroutine(Set_Scene());
 	}
 
 	/// <summary>
@@ -33,13 +34,13 @@ public class My_Menu : MonoBehaviour {
 				yield return new WaitForSeconds(0.0f);
 				iTween.ScaleTo(title,iTween.Hash("x",1,"y",1,"time",0.5,"easeType",iTween.EaseType.easeOutBack));
 				yield return new WaitForSeconds(0.3f);
-				iTween.MoveTo(btn_Play,iTween.Hash("position",GameObject.Find("p1").transform.position,"time",0.3,"easetypr",iTween.EaseType.easeOutBack));
+				iTween.MoveTo(btn_Play,iTween.Hash("position",GameObject.Find("p1").transform.position,"time",0.3,"easeType",iTween.EaseType.easeOutBack));
 				yield return new WaitForSeconds(0.3f);
-				iTween.MoveTo(btn_more_Fun,iTween.Hash("position",GameObject.Find("p2").transform.position,"time",0.3,"easetypr",iTween.EaseType.easeOutBack));
+				iTween.MoveTo(btn_more_Fun,iTween.Hash("position",GameObject.Find("p2").transform.position,"time",0.3,"easeType",iTween.EaseType.easeOutBack));
 				yield return new WaitForSeconds(0.3f);
-				iTween.MoveTo(btn_rate_Us,iTween.Hash("position",GameObject.Find("p3").transform.position,"time",0.3,"easetypr",iTween.EaseType.easeOutBack));
+				iTween.MoveTo(btn_rate_Us,iTween.Hash("position",GameObject.Find("p3").transform.position,"time",0.3,"easeType",iTween.EaseType.easeOutBack));
 				yield return new WaitForSeconds(0.3f);
-				iTween.MoveTo(btn_Exit,iTween.Hash("position",GameObject.Find("p4").transform.position,"time",0.3,"easetypr",iTween.EaseType.easeOutBack));
+				iTween.MoveTo(btn_Exit,iTween.Hash("position",GameObject.Find("p4").transform.position,"time",0.3,"easeType",iTween.EaseType.easeOutBack));
 				yield return new WaitForSeconds(0.3f);
 	}
 

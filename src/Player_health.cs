@@ -28,6 +28,7 @@ public class Player_health : MonoBehaviour {
 
 		public void Health_Update(){
 			health=health-Decrease_Health;
+			gameObject.GetComponent<FPSPlayer>().hitPoints=health;
 			value=health/Inital_Health;
 		}
 
