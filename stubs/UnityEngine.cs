@@ -284,7 +284,8 @@ namespace UnityEngine
 			if (methods.TryGetValue(key, out MethodInfo found)) return found;
 			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 			for (Type t = type; t != null && found == null; t = t.BaseType)
-				found = t.GetMethods(flags).FirstOrDefault(m => m.Name == name && (m.GetParameters().Length == 0 || withValue && m.GetParameters().Length == 1));
+				found = t.GetMethods(flags).Where(m => m.Name == name && (m.GetParameters().Length == 0 || withValue && m.GetParameters().Length == 1))
+					.OrderBy(m => m.GetParameters().Length == (withValue ? 1 : 0) ? 0 : 1).FirstOrDefault();
 			return methods[key] = found;
 		}
 
