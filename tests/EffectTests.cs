@@ -254,17 +254,23 @@ public class EffectTests : Stage
 		Near(2.5f, drop.transform.position.y, 0.2f);
 	}
 
+	/// <summary>Hidden for its span, shown for the next, hidden again.</summary>
+	static void Blinks(Component eye, float hidden, float shown)
+	{
+		UnityHost.Run(hidden - 0.1f);
+		Assert.Equal(0f, Alpha(eye));
+		UnityHost.Run(0.2f);
+		Assert.Equal(1f, Alpha(eye));
+		UnityHost.Run(shown);
+		Assert.Equal(0f, Alpha(eye));
+	}
+
 	[Fact]
 	public void Blink_hides_and_shows_for_its_times()
 	{
 		BlinkEffect blink = Effect<BlinkEffect>();
 		blink.timeMin = blink.timeMax = 1f;
-		UnityHost.Run(0.5f);
-		Assert.Equal(0f, Alpha(blink));
-		UnityHost.Run(0.55f);
-		Assert.Equal(1f, Alpha(blink));
-		UnityHost.Run(1f);
-		Assert.Equal(0f, Alpha(blink));
+		Blinks(blink, 1f, 1f);
 	}
 
 	[Fact]
@@ -272,12 +278,7 @@ public class EffectTests : Stage
 	{
 		EYEBLINK eye = Effect<EYEBLINK>();
 		eye.timeMin = eye.timeMax = 2f;
-		UnityHost.Run(1.9f);
-		Assert.Equal(0f, Alpha(eye));
-		UnityHost.Run(0.2f);
-		Assert.Equal(1f, Alpha(eye));
-		UnityHost.Run(0.5f);
-		Assert.Equal(0f, Alpha(eye));
+		Blinks(eye, 2f, 0.5f);
 	}
 
 	[Fact]
@@ -285,12 +286,7 @@ public class EffectTests : Stage
 	{
 		EYEBLINK1 eye = Effect<EYEBLINK1>();
 		eye.time = 1f;
-		UnityHost.Run(0.9f);
-		Assert.Equal(0f, Alpha(eye));
-		UnityHost.Run(0.2f);
-		Assert.Equal(1f, Alpha(eye));
-		UnityHost.Run(1f);
-		Assert.Equal(0f, Alpha(eye));
+		Blinks(eye, 1f, 1f);
 	}
 
 	[Fact]
