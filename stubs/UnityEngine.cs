@@ -351,6 +351,7 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Renderer { }
 	public class MeshRenderer : Renderer { }
+	public class ParticleSystemRenderer : Renderer { }
 
 	public class Collider : Component
 	{
@@ -380,6 +381,7 @@ namespace UnityEngine
 		public void Stop() { isPlaying = false; }
 	}
 
+	[RequireComponent(typeof(ParticleSystemRenderer))]
 	public class ParticleSystem : Component
 	{
 		public bool isPlaying { get; private set; }

@@ -1,8 +1,10 @@
 // Stand-in for the iTween tween library, written from its callers in src/: each call adds an
 // iTween component to the target that moves, scales, turns, punches or shakes it over scaled
-// game time, then sends its onComplete message.
+// game time, then sends its onComplete message. A new tween takes over from a running one of its
+// kind on the object, at the call or, with a delay, when the delay is over.
 using System;
 using System.Collections;
+using System.Linq;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -53,6 +55,14 @@ public class iTween : MonoBehaviour
 		tween.delay = Number("delay", args, 0f);
 		tween.ease = args["easeType"] as EaseType?;
 		tween.loop = args["loopType"] as LoopType? ?? LoopType.none;
+		if (tween.delay <= 0f) tween.TakeOver();
+	}
+
+	/// <summary>Ends the running tweens of this kind on the object, without their onComplete.</summary>
+	void TakeOver()
+	{
+		foreach (iTween other in gameObject.components.OfType<iTween>().ToList())
+			if (other != this && other.kind == kind && other.elapsed >= other.delay) Destroy(other);
 	}
 
 	static float Number(string key, Hashtable args, float otherwise)
@@ -99,7 +109,7 @@ public class iTween : MonoBehaviour
 		if (!isRunning) return;
 		elapsed += Time.deltaTime;
 		if (elapsed < delay) return;
-		if (!begun) Begin();
+		if (!begun) { TakeOver(); Begin(); }
 		float run = elapsed - delay;
 		bool finished = loop == LoopType.none && run >= duration;
 		float phase = duration <= 0f ? 1f : run / duration;

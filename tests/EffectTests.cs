@@ -242,16 +242,27 @@ public class EffectTests : Stage
 	}
 
 	[Fact]
-	public void Drop_falls_and_restarts_from_the_top()
+	public void Drop_falls_and_restarts_from_the_top_each_time()
 	{
-		dropFallingEffect drop = Effect<dropFallingEffect>();
-		drop.initialy = 5f;
-		drop.finaly = -5f;
-		drop.time = 1f;
-		UnityHost.Run(0.52f);
-		Near(-2.5f, drop.transform.position.y, 0.1f);
-		UnityHost.Run(0.75f);
-		Near(2.5f, drop.transform.position.y, 0.2f);
+		dropFallingEffect drop = Effect<dropFallingEffect>(0f, 2f);
+		drop.initialx = 1f;
+		drop.initialy = 4f;
+		drop.finalx = 1.5f;
+		drop.finaly = -3f;
+		drop.time = 0.9f;
+		UnityHost.Frame();
+		for (int fall = 1; fall <= 10; fall++)
+		{
+			UnityHost.Run(0.45f);
+			Near(fall == 1 ? 0.75f : 1.25f, drop.transform.position.x);
+			Near(fall == 1 ? -0.5f : 0.5f, drop.transform.position.y, 0.15f);
+			float y = drop.transform.position.y;
+			for (int frame = 0; frame < 60 && drop.transform.position.y <= y; frame++)
+			{
+				y = drop.transform.position.y;
+				UnityHost.Frame();
+			}
+		}
 	}
 
 	/// <summary>Hidden for its span, shown for the next, hidden again.</summary>

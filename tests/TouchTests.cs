@@ -30,15 +30,16 @@ public class TouchTests : Stage
 	}
 
 	[Fact]
-	public void Drag2_hides_marks_carries_particles_then_resumes_idle_motion_and_hops()
+	public void Drag2_hides_marks_carries_particles_then_hops_and_a_Cin_shape_resumes_idle_motion()
 	{
 		ParticleSystem particles = Add<ParticleSystem>("ShapePar");
 		Drag2 shape = Tool<Drag2>("shape", 1f, 0f);
 		GameObject marks = Make("marks", 1f, 0f, shape.transform);
 		for (int i = 0; i < 4; i++) Make("mark" + i, 1f, 0f, marks.transform);
 		tk2dSpriteAnimator hand = Make("hand", 1f, 0f, shape.transform).AddComponent<tk2dSpriteAnimator>();
+		shape.tag = "Cin";
 		RandomMovement idle = shape.gameObject.AddComponent<RandomMovement>();
-		idle.minWidth = idle.maxWidth = 3f;
+		idle.minWidth = idle.maxWidth = 5f;
 		RotatoryLoop turn = shape.gameObject.AddComponent<RotatoryLoop>();
 		turn.angleAxis = "z";
 		turn.angle = 10f;
@@ -65,10 +66,13 @@ public class TouchTests : Stage
 		UnityHost.Run(0.4f);
 		Assert.Equal(0f, shape.transform.position.y, 1);
 		Assert.False(hand.Playing);
-		UnityHost.Run(1f);
+		UnityHost.Run(0.8f);
+		Assert.Equal(3f, shape.transform.position.x, 2);
+		UnityHost.Run(0.2f);
 		Assert.Equal("ShapeHand", hand.clipName);
 		Assert.True(hand.Playing);
-		Assert.NotEqual(0f, shape.transform.eulerAngles.z);
+		Assert.InRange(shape.transform.position.x, 3.01f, 3.1f);
+		Assert.InRange(shape.transform.eulerAngles.z, -9.9f, -8f);
 		Assert.Equal(new[] { 1, 1, 1 }, new[] { events.down, events.move, events.up });
 	}
 
@@ -99,7 +103,7 @@ public class TouchTests : Stage
 		script.minX = -1f; script.maxX = 1f; script.minY = -1f; script.maxY = 1f;
 		script.spr = spr;
 		script.sound = Add<AudioSource>("rub sound");
-		script.stars = Tool<ParticleSystem>("stars");
+		script.stars = Add<ParticleSystem>("stars");
 		script.targetObject = target.gameObject;
 		script.actionName = "Done";
 		return tool;
@@ -157,6 +161,8 @@ public class TouchTests : Stage
 		tool.targetObject = target.gameObject;
 		tool.actionName = "Done";
 		tool.sendObj = true;
+		tool.stars = Add<ParticleSystem>("stars");
+		tool.stars2 = Add<ParticleSystem>("stars2");
 		Press(tool);
 		Drag(tool, 2.2f, 0.2f, 50);
 		Assert.Equal(0.5f, Alpha(tool.spr1), 2);
@@ -166,6 +172,7 @@ public class TouchTests : Stage
 		Drag(tool, -2f, 0f, 110);
 		Assert.Equal(new object[] { tool.spr1, tool.spr9 }, target.messages);
 		Assert.InRange(Alpha(tool.spr9), -0.01f, 0.01f);
+		Assert.True(tool.stars.isPlaying && tool.stars2.isPlaying);
 		Release(tool);
 		At(0f, 0f, tool.transform.position);
 	}
@@ -195,8 +202,8 @@ public class TouchTests : Stage
 		Add<ParticleSystem>(name + "Particle").Play();
 		iTween.MoveTo(tool.gameObject, iTween.Hash("x", 0f, "time", 100f));
 		tool.rectSpr = Tip(tool);
-		tool.stars = Tool<ParticleSystem>("stars");
-		tool.starsOnAlphaDecrease = Tool<ParticleSystem>("fading stars");
+		tool.stars = Add<ParticleSystem>("stars");
+		tool.starsOnAlphaDecrease = Add<ParticleSystem>("fading stars");
 		tool.targetObject = target.gameObject;
 		tool.actionName = "Done";
 		tool.totalDecrease = 0.5f;
@@ -208,7 +215,7 @@ public class TouchTests : Stage
 	public void Half_rubbing_cleans_spots_against_the_total_and_finishing_spot_one_switches_the_tool_off()
 	{
 		Receiver target = Add<Receiver>("target");
-		ParticleSystem red = Tool<ParticleSystem>("red");
+		ParticleSystem red = Add<ParticleSystem>("red");
 		DragAlphaDECMultiHalf mop = Cleaner("mopeTool", target);
 		mop.spr1 = Sprite("spot1", 2f, 0f, 2f);
 		mop.spr2 = Sprite("spot2", -2f, 0f, 2f);
@@ -269,10 +276,13 @@ public class TouchTests : Stage
 		tool.spr9 = Sprite("cut9", 0f, 3f, 2f);
 		tool.targetObject = target.gameObject;
 		tool.actionName = "Done";
+		tool.stars = Add<ParticleSystem>("stars");
+		tool.stars2 = Add<ParticleSystem>("stars2");
 		UnityHost.Frame();
 		Assert.Equal(0f, Alpha(tool.spr1));
 
 		Press(tool);
+		Assert.Equal(30, Order(tool));
 		Drag(tool, 3.5f, 0f, 5);
 		Assert.Equal(0f, Alpha(tool.spr1));
 		Drag(tool, -3.5f, -3.5f);
@@ -280,6 +290,7 @@ public class TouchTests : Stage
 		for (int i = 0; i < 110; i++) Drag(tool, 3.4f + i % 2 * 0.1f, i % 2 * 0.1f);
 		Assert.InRange(Alpha(tool.spr1), 0.99f, 1.01f);
 		Assert.Single(target.messages);
+		Assert.True(tool.stars.isPlaying && tool.stars2.isPlaying);
 		Drag(tool, 0f, 3f, 5);
 		Assert.Equal(1.2f, Alpha(tool.spr9), 3);
 		Assert.Equal(2, target.messages.Count);
