@@ -49,6 +49,9 @@ public class AutoType : MonoBehaviour {
 						gameObject.GetComponent<Text>().text += letter;
 						yield return new WaitForSeconds(letterPause);
 				}
+		if (skipPressed) {
+			yield break;
+		}
 		
 		yield return new WaitForSeconds (2.5f);
 

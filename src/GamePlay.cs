@@ -83,6 +83,7 @@ public class GamePlay : MonoBehaviour {
 				// A stored false means unlocked; Level_Selection reads a missing key as true,
 				// which means locked.
 				PlayerPrefsX.SetBool("level"+(GameManager.Instance.selected_Level+1),false);
+				gamestop=true;
 			}
 		}
 		Enemy_Bar.GetComponent<Text>().text=Total_Enemy+"/"+killed_Enemy;

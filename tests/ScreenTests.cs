@@ -173,9 +173,10 @@ public class ScreenTests : Stage
 	}
 
 	[Fact]
-	public void Plane_levels_complete_only_once_every_plane_is_gone()
+	public void Plane_levels_complete_only_once_every_plane_is_gone_and_then_pause()
 	{
-		GamePlay play = Level(5);
+		GamePlay play = Level(10);
+		play.level_time = 5;
 		play.Objective();
 		for (int kill = 0; kill < 5; kill++) play.Enemy_Kill();
 		UnityHost.Frame();
@@ -183,7 +184,10 @@ public class ScreenTests : Stage
 		Object.Destroy(Find("Plane"));
 		UnityHost.Frame();
 		Assert.NotNull(Find("Level_Complection"));
-		Assert.False(PlayerPrefsX.GetBool("level6", true));
+		Assert.False(PlayerPrefsX.GetBool("level11", true));
+		UnityHost.Run(6f);
+		Assert.Null(Find("Level_Faild"));
+		Assert.Equal(0f, Time.timeScale);
 	}
 
 	[Fact]
@@ -352,18 +356,26 @@ public class ScreenTests : Stage
 	}
 
 	[Fact]
-	public void Skip_stops_the_narration_and_jumps_to_the_next_message()
+	public void Skip_right_after_a_letter_stops_the_narration_and_types_each_later_message_once()
 	{
 		AutoType story = Story();
-		UnityHost.Run(0.15f);
+		UnityHost.Frame();
 		story.onSkip();
 		Assert.False(Find("sb1").GetComponent<AudioSource>().isPlaying);
 		Assert.Null(Find("Skip"));
 		Assert.Equal("", story.GetComponent<Text>().text);
-		UnityHost.Run(2.9f);
-		Assert.Equal("cd", story.GetComponent<Text>().text);
-		Assert.NotNull(Find("Skip"));
-		Assert.InRange(Alpha("Image2"), 1f, 1.05f);
+		string typed = "";
+		for (int frame = 1; frame < 2000 && UnityHost.loadedLevel == null; frame++)
+		{
+			string before = story.GetComponent<Text>().text;
+			UnityHost.Frame();
+			string text = story.GetComponent<Text>().text;
+			if (text != before && text != "") typed += " " + text;
+			if (frame == 180) Assert.NotNull(Find("Skip"));
+			if (frame == 180) Assert.InRange(Alpha("Image2"), 1f, 1.05f);
+		}
+		Assert.Equal(" c cd e ef g gh i ij", typed);
+		Assert.Equal("2", UnityHost.loadedLevel);
 	}
 
 	[Fact]
