@@ -371,8 +371,9 @@ public class ScreenTests : Stage
 			UnityHost.Frame();
 			string text = story.GetComponent<Text>().text;
 			if (text != before && text != "") typed += " " + text;
-			if (frame == 180) Assert.NotNull(Find("Skip"));
-			if (frame == 180) Assert.InRange(Alpha("Image2"), 1f, 1.05f);
+			if (frame != 180) continue;
+			Assert.NotNull(Find("Skip"));
+			Assert.InRange(Alpha("Image2"), 1f, 1.05f);
 		}
 		Assert.Equal(" c cd e ef g gh i ij", typed);
 		Assert.Equal("2", UnityHost.loadedLevel);
