@@ -49,9 +49,6 @@ public class AutoType : MonoBehaviour {
 						gameObject.GetComponent<Text>().text += letter;
 						yield return new WaitForSeconds(letterPause);
 				}
-		if (skipPressed) {
-			yield break;
-		}
 		
 		yield return new WaitForSeconds (2.5f);
 
@@ -100,6 +97,7 @@ public class AutoType : MonoBehaviour {
 						// instead.
 						GameObject.Find("sb"+(i-1)).GetComponent<AudioSource>().Stop();
 				}
+				StopAllCoroutines();
 				skipPressed=true;
 				skip.SetActive(false);
 				gameObject.GetComponent<Text>().text=string.Empty;

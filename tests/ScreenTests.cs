@@ -356,7 +356,7 @@ public class ScreenTests : Stage
 	}
 
 	[Fact]
-	public void Skip_right_after_a_letter_stops_the_narration_and_types_each_later_message_once()
+	public void Skip_right_after_a_letter_or_before_the_next_message_stops_the_narration_and_types_each_later_message_once()
 	{
 		AutoType story = Story();
 		UnityHost.Frame();
@@ -365,17 +365,21 @@ public class ScreenTests : Stage
 		Assert.Null(Find("Skip"));
 		Assert.Equal("", story.GetComponent<Text>().text);
 		string typed = "";
+		bool skippedAgain = false;
 		for (int frame = 1; frame < 2000 && UnityHost.loadedLevel == null; frame++)
 		{
 			string before = story.GetComponent<Text>().text;
 			UnityHost.Frame();
 			string text = story.GetComponent<Text>().text;
 			if (text != before && text != "") typed += " " + text;
-			if (frame != 180) continue;
-			Assert.NotNull(Find("Skip"));
+			if (skippedAgain || Find("Skip") == null) continue;
 			Assert.InRange(Alpha("Image2"), 1f, 1.05f);
+			Assert.Equal("", text);
+			story.onSkip();
+			skippedAgain = true;
 		}
-		Assert.Equal(" c cd e ef g gh i ij", typed);
+		Assert.True(skippedAgain);
+		Assert.Equal(" e ef g gh i ij", typed);
 		Assert.Equal("2", UnityHost.loadedLevel);
 	}
 
