@@ -28,14 +28,14 @@ public class AccelerometerInput : MonoBehaviour {
 
 		if (isVertical)
 		{
-			// The two checks are independent, so inside minY..maxY the tilt translation is applied
-			// twice per frame.
-			if (gameObject.transform.position.y > minY) 
+			// Each check lets the tilt move the object towards its own bound only, so it moves
+			// once per frame and goes no further once past minY or maxY.
+			if (gameObject.transform.position.y > minY && Input.acceleration.y <= 0) 
 			{
 				// Not scaled by deltaTime or speed, so the step size depends on frame rate.
 				transform.Translate(0f, Input.acceleration.y, -Input.acceleration.z);
 			}
-			if (gameObject.transform.position.y < maxY) 
+			if (gameObject.transform.position.y < maxY && Input.acceleration.y > 0) 
 			{
 				transform.Translate(0f, Input.acceleration.y, -Input.acceleration.z);
 			}

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 [RequireComponent(typeof(BoxCollider))]
 public class Drag : MonoBehaviour{
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 
 	public static int z;
 	int counter;

@@ -7,7 +7,7 @@ public class DragAlphaDEC : MonoBehaviour{
 	public float maxX;
 	public float maxY;
 
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	public string actionName;
 	public tk2dSprite spr;
 	public bool toolAnimation;

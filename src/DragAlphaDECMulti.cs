@@ -8,7 +8,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 
 	public string actionName;
 
-	public Vector2 setPosOnUP;
+	public Vector3 setPosOnUP;
 
 	public float decreasingVal = 0.01f; 
 
@@ -131,10 +131,9 @@ public class DragAlphaDECMulti : MonoBehaviour
 		base.transform.position = vector;
 		if (this.spr1 != null)
 		{
-			// The hit test for marks 1 to 7 uses the position of rectSpr, not this tool. The box
+			// The hit test for each mark uses the position of rectSpr, not this tool. The box
 			// is the mark's position plus half of its local bounds min and max, so it is half the
-			// size of the sprite. Marks 8 and 9 test the tool's own position instead, so a rectSpr
-			// offset from the tool changes where those two marks respond.
+			// size of the sprite.
 			if (this.rectSpr.transform.position.x > this.spr1.transform.position.x + this.spr1.GetBounds().min.x / 2f && this.rectSpr.transform.position.y > this.spr1.transform.position.y + this.spr1.GetBounds().min.y / 2f && this.rectSpr.transform.position.x < this.spr1.transform.position.x + this.spr1.GetBounds().max.x / 2f && this.rectSpr.transform.position.y < this.spr1.transform.position.y + this.spr1.GetBounds().max.y / 2f && !this.chk1)
 			{
 				Debug.Log("frstSprite0");
@@ -537,7 +536,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 				this.spr7.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f - this.alphaVar7);
 			}
 		}
-		if (this.spr8 != null && base.gameObject.transform.position.x > this.spr8.transform.position.x + this.spr8.GetBounds().min.x / 2f && base.gameObject.transform.position.y > this.spr8.transform.position.y + this.spr8.GetBounds().min.y / 2f && base.gameObject.transform.position.x < this.spr8.transform.position.x + this.spr8.GetBounds().max.x / 2f && base.gameObject.transform.position.y < this.spr8.transform.position.y + this.spr8.GetBounds().max.y / 2f && !this.chk8)
+		if (this.spr8 != null && this.rectSpr.transform.position.x > this.spr8.transform.position.x + this.spr8.GetBounds().min.x / 2f && this.rectSpr.transform.position.y > this.spr8.transform.position.y + this.spr8.GetBounds().min.y / 2f && this.rectSpr.transform.position.x < this.spr8.transform.position.x + this.spr8.GetBounds().max.x / 2f && this.rectSpr.transform.position.y < this.spr8.transform.position.y + this.spr8.GetBounds().max.y / 2f && !this.chk8)
 		{
 			if (this.alphaVar8 > 1f)
 			{
@@ -582,7 +581,7 @@ public class DragAlphaDECMulti : MonoBehaviour
 				this.spr8.transform.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f - this.alphaVar8);
 			}
 		}
-		if (this.spr9 != null && base.gameObject.transform.position.x > this.spr9.transform.position.x + this.spr9.GetBounds().min.x / 2f && base.gameObject.transform.position.y > this.spr9.transform.position.y + this.spr9.GetBounds().min.y / 2f && base.gameObject.transform.position.x < this.spr9.transform.position.x + this.spr9.GetBounds().max.x / 2f && base.gameObject.transform.position.y < this.spr9.transform.position.y + this.spr9.GetBounds().max.y / 2f && !this.chk9)
+		if (this.spr9 != null && this.rectSpr.transform.position.x > this.spr9.transform.position.x + this.spr9.GetBounds().min.x / 2f && this.rectSpr.transform.position.y > this.spr9.transform.position.y + this.spr9.GetBounds().min.y / 2f && this.rectSpr.transform.position.x < this.spr9.transform.position.x + this.spr9.GetBounds().max.x / 2f && this.rectSpr.transform.position.y < this.spr9.transform.position.y + this.spr9.GetBounds().max.y / 2f && !this.chk9)
 		{
 			if (this.alphaVar9 > 1f)
 			{
@@ -640,11 +639,16 @@ public class DragAlphaDECMulti : MonoBehaviour
 		// The tool returns to the press position. The fade progress and chk flags are kept, so a
 		// later drag continues each partly faded mark.
 		base.gameObject.transform.position = this.setPosOnUP;
-		// The fade loop is stopped on release, because only completion or release stop it
-		// otherwise.
+		// The fade sound and sparkles are stopped on release, because only completion or leaving
+		// mark 1 stop them otherwise.
 		if (this.sound != null && this.sound.isPlaying)
 		{
 			this.sound.Stop();
+		}
+		if (this.isStartParticle)
+		{
+			this.isStartParticle = false;
+			this.starsOnAlphaDecrease.Stop();
 		}
 		UnityEngine.Cursor.visible = true;
 		if (this.ActionUpEvent != null)

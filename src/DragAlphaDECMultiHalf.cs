@@ -22,7 +22,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 	/// </summary>
 	private float alphaVar1,alphaVar2,alphaVar3,alphaVar4,alphaVar5,alphaVar6,alphaVar7,alphaVar8,alphaVar9,alphaVar10,alphaVar11,alphaVar12,alphaVar13,alphaVar14,alphaVar15;
 	/// <summary>
-	/// Hot-spot of the tool. For most spots this position is tested against the spot's area, not
+	/// Hot-spot of the tool. This position is tested against the spot's area, not
 	/// the tool's own pivot.
 	/// </summary>
 	public tk2dSprite rectSpr;
@@ -40,7 +40,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 	/// Filled from the tool's position on mouse down and restored on mouse up, so any value set in
 	/// the inspector is overwritten on the first press.
 	/// </summary>
-	public Vector2 setPosOnUP;
+	public Vector3 setPosOnUP;
 	/// <summary>
 	/// Fade threshold. The check is strictly greater-than, so a spot finishes on the first drag
 	/// frame after its fade already exceeds this value.
@@ -228,14 +228,16 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 						}
 					}
 
-					// Finishing spot 1 turns this tool off completely: no collider, so no more
-					// mouse events, and no renderer. Any spots after it cannot be cleaned with
-					// this tool afterwards. Spots 2 through 15 do not do this.
-					gameObject.GetComponent<BoxCollider>().enabled=false;
-					gameObject.GetComponent <Renderer>().enabled=false;
+					// Finishing spot 1 when no other assigned spot is left turns this tool off
+					// completely: no collider, so no more mouse events, and no renderer. Spots 2
+					// through 15 do not do this.
+					if((spr2==null||chk2)&&(spr3==null||chk3)&&(spr4==null||chk4)&&(spr5==null||chk5)&&(spr6==null||chk6)&&(spr7==null||chk7)&&(spr8==null||chk8)&&(spr9==null||chk9)&&(spr10==null||chk10)&&(spr11==null||chk11)&&(spr12==null||chk12)&&(spr13==null||chk13)&&(spr14==null||chk14)&&(spr15==null||chk15)){
+						gameObject.GetComponent<BoxCollider>().enabled=false;
+						gameObject.GetComponent <Renderer>().enabled=false;
 
-					if(gameObject.transform.name=="tool4" || gameObject.transform.name=="tool5" || gameObject.transform.name=="tool6" || gameObject.transform.name=="tool7"){
-						gameObject.transform.GetChild (3).transform.gameObject.GetComponent<Renderer>().enabled =false;
+						if(gameObject.transform.name=="tool4" || gameObject.transform.name=="tool5" || gameObject.transform.name=="tool6" || gameObject.transform.name=="tool7"){
+							gameObject.transform.GetChild (3).transform.gameObject.GetComponent<Renderer>().enabled =false;
+						}
 					}
 				}else{	
 
@@ -997,11 +999,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr8 != null)
 		{
-			// Spots 8 and 9 test the tool's own position, not the rectSpr hot-spot. Their leave
-			// checks still use rectSpr, so the two tests can disagree when the tool and the
-			// hot-spot are apart.
-			if ((float)gameObject.transform.position.x > (float)spr8.transform.position.x + spr8.GetBounds().min.x / 2 && (float)gameObject.transform.position.y > (float)spr8.transform.position.y + spr8.GetBounds().min.y / 2
-				&& (float)gameObject.transform.position.x < (float)spr8.transform.position.x + spr8.GetBounds().max.x / 2 && (float)gameObject.transform.position.y < (float)spr8.transform.position.y + spr8.GetBounds().max.y / 2 && !chk8)
+			if ((float)rectSpr.transform.position.x > (float)spr8.transform.position.x + spr8.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr8.transform.position.y + spr8.GetBounds().min.y / 2
+				&& (float)rectSpr.transform.position.x < (float)spr8.transform.position.x + spr8.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr8.transform.position.y + spr8.GetBounds().max.y / 2 && !chk8)
 			{	
 				if(alphaVar8 > totalDecrease)
 				{
@@ -1092,8 +1091,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr9 != null)
 		{
-			if ((float)gameObject.transform.position.x > (float)spr9.transform.position.x + spr9.GetBounds().min.x / 2 && (float)gameObject.transform.position.y > (float)spr9.transform.position.y + spr9.GetBounds().min.y / 2
-				&& (float)gameObject.transform.position.x < (float)spr9.transform.position.x + spr9.GetBounds().max.x / 2 && (float)gameObject.transform.position.y < (float)spr9.transform.position.y + spr9.GetBounds().max.y / 2 && !chk9)
+			if ((float)rectSpr.transform.position.x > (float)spr9.transform.position.x + spr9.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr9.transform.position.y + spr9.GetBounds().min.y / 2
+				&& (float)rectSpr.transform.position.x < (float)spr9.transform.position.x + spr9.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr9.transform.position.y + spr9.GetBounds().max.y / 2 && !chk9)
 			{	
 				if(alphaVar9 > totalDecrease)
 				{

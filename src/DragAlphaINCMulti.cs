@@ -34,7 +34,10 @@ public class DragAlphaINCMulti : MonoBehaviour
 	/// </summary>
 	void Start()
 	{
-		spr1.color = new Color (1.0f, 1.0f, 1.0f, 0.0f);
+		if(spr1!=null)
+		{
+			spr1.color = new Color (1.0f, 1.0f, 1.0f, 0.0f);
+		}
 	}
 
 

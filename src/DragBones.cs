@@ -13,7 +13,7 @@ public class DragBones : MonoBehaviour
 	bool isChange;
 	private Vector3 screenPoint;
 	private Vector3 offset;
-	public Vector2 setPosUp;
+	public Vector3 setPosUp;
 	void OnMouseDown()
 	{
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));

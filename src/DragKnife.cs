@@ -14,7 +14,7 @@ public class DragKnife : MonoBehaviour
 	/// This field is static, so all DragKnife instances share one return position. The most recent
 	/// press sets it for every knife.
 	/// </summary>
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	private Vector3 screenPoint;
 	private Vector3 offset;
 	void OnMouseDown()

@@ -5,7 +5,7 @@ using UnityEngine;
 [RequireComponent(typeof(BoxCollider))]
 public class DragSwipe : MonoBehaviour
 {
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	public Vector2 dummLensPos = default(Vector2);
 	private int z;
 	private int imgCounter;
@@ -24,7 +24,7 @@ public class DragSwipe : MonoBehaviour
 
 	private void OnMouseDown()
 	{
-		// A tag of "100" marks the injection as full, so no further swipes start.
+		// A tag of "100" marks the injection as full, so no further swipes start or move.
 		if (GameObject.Find("injectionFiller").tag == "100")
 		{
 			return;
@@ -33,7 +33,7 @@ public class DragSwipe : MonoBehaviour
 		Cursor.visible = false;
 		// Remembered so the tool springs back here on release and so the swipe test can compare
 		// against it.
-		DragSwipe.setPosOnUP = (Vector2)base.gameObject.transform.position;
+		DragSwipe.setPosOnUP = base.gameObject.transform.position;
 		this.z = base.gameObject.transform.GetComponent<Renderer>().sortingOrder;
 		if (this.ActionDownEvent != null)
 		{
@@ -43,6 +43,10 @@ public class DragSwipe : MonoBehaviour
 
 	private void OnMouseDrag()
 	{
+		if (GameObject.Find("injectionFiller").tag == "100")
+		{
+			return;
+		}
 		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
 		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
 		// A swipe step counts only when the pointer is left of and below both the start point and

@@ -8,7 +8,7 @@ using UnityEngine;
 [RequireComponent(typeof(BoxCollider))]
 public class DragToy : MonoBehaviour
 {
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	public event Action ActionDownEvent;
 
 	public event Action ActionMoveEvent;
@@ -25,7 +25,7 @@ public class DragToy : MonoBehaviour
 		Cursor.visible = false;
 		// This is a single static shared by every DragToy, so only one toy should be dragged at a
 		// time.
-		DragToy.setPosOnUP = (Vector2)base.gameObject.transform.position;
+		DragToy.setPosOnUP = base.gameObject.transform.position;
 		if (this.ActionDownEvent != null)
 		{
 			this.ActionDownEvent();

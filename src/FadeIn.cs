@@ -39,9 +39,8 @@ public class FadeIn : MonoBehaviour
 	private IEnumerator onCompleteFade()
 	{
 		yield return new WaitForSeconds(this.time);
-		// Find returns only active objects, so this throws if the help camera is already inactive
-		// or missing.
-		if (GameObject.Find("helpScreenCamera").activeSelf)
+		// Find returns only active objects, so an inactive or missing help camera is left alone.
+		if (GameObject.Find("helpScreenCamera") != null)
 		{
 			GameObject.Find("helpScreenCamera").SetActive(false);
 		}

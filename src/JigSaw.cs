@@ -80,9 +80,9 @@ public class JigSaw : MonoBehaviour
 
 	private void postPieceAdjusting()
 	{
-		// The indexes are fixed at 0–21, so at least 22 pieces are needed. The retry recursion
-		// never ends if no untagged piece remains.
-		int pieceIndex = UnityEngine.Random.Range(0, 22);
+		// Retries until it picks a piece that was not offered yet; Update calls this only while
+		// one remains.
+		int pieceIndex = UnityEngine.Random.Range(0, this.setUpObjects.Count);
 		Debug.Log("random piece is " + pieceIndex);
 		GameObject piece = (GameObject)this.setUpObjects[pieceIndex];
 		if (!piece.tag.Equals("1") && !piece.tag.Equals("2"))

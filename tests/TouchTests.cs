@@ -150,12 +150,13 @@ public class TouchTests : Stage
 	}
 
 	[Fact]
-	public void Multi_rubbing_fades_each_mark_raises_the_bar_and_sends_the_mark()
+	public void Multi_rubbing_fades_each_mark_under_the_hot_spot_raises_the_bar_and_sends_the_mark()
 	{
 		GameObject bar = Make("statusBar");
 		Receiver target = Add<Receiver>("target");
 		DragAlphaDECMulti tool = Tool<DragAlphaDECMulti>("sponge");
 		tool.rectSpr = Tip(tool);
+		tool.rectSpr.transform.position = new Vector3(1f, 0f, 0f);
 		tool.spr1 = Sprite("mark1", 2f, 0f, 2f);
 		tool.spr9 = Sprite("mark9", -2f, 0f, 2f);
 		tool.targetObject = target.gameObject;
@@ -164,12 +165,12 @@ public class TouchTests : Stage
 		tool.stars = Add<ParticleSystem>("stars");
 		tool.stars2 = Add<ParticleSystem>("stars2");
 		Press(tool);
-		Drag(tool, 2.2f, 0.2f, 50);
+		Drag(tool, 1.2f, 0.2f, 50);
 		Assert.Equal(0.5f, Alpha(tool.spr1), 2);
 		Assert.Equal(50 * 0.0215f, bar.transform.position.y, 0.001f);
-		Drag(tool, 2.2f, 0.2f, 60);
+		Drag(tool, 1.2f, 0.2f, 60);
 		Assert.Equal(new object[] { tool.spr1 }, target.messages);
-		Drag(tool, -2f, 0f, 110);
+		Drag(tool, -3f, 0f, 110);
 		Assert.Equal(new object[] { tool.spr1, tool.spr9 }, target.messages);
 		Assert.InRange(Alpha(tool.spr9), -0.01f, 0.01f);
 		Assert.True(tool.stars.isPlaying && tool.stars2.isPlaying);
@@ -212,36 +213,49 @@ public class TouchTests : Stage
 	}
 
 	[Fact]
-	public void Half_rubbing_cleans_spots_against_the_total_and_finishing_spot_one_switches_the_tool_off()
+	public void Half_rubbing_cleans_spots_under_the_hot_spot_against_the_total_and_finishing_spot_one_last_switches_the_tool_off()
 	{
 		Receiver target = Add<Receiver>("target");
 		ParticleSystem red = Add<ParticleSystem>("red");
+		ParticleSystem lightbrown = Add<ParticleSystem>("lightbrown");
 		DragAlphaDECMultiHalf mop = Cleaner("mopeTool", target);
+		mop.rectSpr.transform.position = new Vector3(1f, 0f, 0f);
 		mop.spr1 = Sprite("spot1", 2f, 0f, 2f);
-		mop.spr2 = Sprite("spot2", -2f, 0f, 2f);
-		tk2dSprite partner = Sprite("spot2Ind");
+		mop.spr8 = Sprite("spot8", -2f, 0f, 2f);
+		tk2dSprite partner = Sprite("spot8Ind");
 		Sprite("spot1Ind");
-		mop.spr1.tag = mop.spr2.tag = "1";
+		mop.spr1.tag = mop.spr8.tag = "1";
 		Press(mop);
 		Assert.False(mop.GetComponent<iTween>().isRunning);
 		Assert.False(Find("mopeToolParticle").GetComponent<ParticleSystem>().isPlaying);
 		Assert.Equal(30, Order(mop));
-		Drag(mop, -2f, 0f, 25);
-		Assert.Equal(0.75f, Alpha(mop.spr2), 2);
-		Assert.Equal(0.75f, Alpha(partner), 2);
-		Assert.True(red.isPlaying);
-		Drag(mop, -2f, 0f, 30);
-		Assert.Equal(new object[] { "Done" }, target.messages);
-		Assert.True(mop.GetComponent<BoxCollider>().enabled);
-		Drag(mop, 2f, 0f, 55);
+		Drag(mop, 1f, 0f, 25);
 		At(2f, 0f, red.transform.position);
+		Assert.True(red.isPlaying);
+		Drag(mop, 1f, 0f, 30);
+		Assert.Equal(new object[] { "Done" }, target.messages);
+		Assert.True(mop.GetComponent<BoxCollider>().enabled && mop.GetComponent<Renderer>().enabled);
+		Drag(mop, -3f, 0f, 25);
+		Assert.Equal(0.75f, Alpha(mop.spr8), 2);
+		Assert.Equal(0.75f, Alpha(partner), 2);
+		Assert.True(lightbrown.isPlaying);
+		Drag(mop, -3f, 0f, 30);
 		Assert.Equal(2, target.messages.Count);
-		Assert.False(mop.GetComponent<BoxCollider>().enabled);
-		Assert.False(mop.GetComponent<Renderer>().enabled);
-		Assert.True(mop.stars.isPlaying);
 		Release(mop);
 		At(0f, 0f, mop.transform.position);
-		Assert.False(red.isPlaying);
+		Assert.False(lightbrown.isPlaying);
+
+		DragAlphaDECMultiHalf sponge = Cleaner("sponge", target);
+		sponge.spr1 = mop.spr8;
+		sponge.spr2 = mop.spr1;
+		Press(sponge);
+		Drag(sponge, 2f, 0f, 55);
+		Assert.True(sponge.GetComponent<BoxCollider>().enabled);
+		Drag(sponge, -2f, 0f, 55);
+		Assert.Equal(4, target.messages.Count);
+		Assert.False(sponge.GetComponent<BoxCollider>().enabled);
+		Assert.False(sponge.GetComponent<Renderer>().enabled);
+		Assert.True(sponge.stars.isPlaying);
 	}
 
 	[Fact]
@@ -498,7 +512,7 @@ public class TouchTests : Stage
 	public void Jigsaw_settles_each_offered_piece_and_calls_back_after_the_last()
 	{
 		GameObject settled = Make("settledObjects"), loose = Make("setUpObjects");
-		for (int i = 0; i < 22; i++)
+		for (int i = 0; i < 6; i++)
 		{
 			Make("place" + i, i, 4f, settled.transform).AddComponent<BoxCollider>();
 			settled.transform.GetChild(i).gameObject.AddComponent<SpriteRenderer>().enabled = false;
@@ -514,10 +528,10 @@ public class TouchTests : Stage
 		loose.transform.GetChild(0).tag = "1";
 		UnityHost.Frame();
 
-		for (int placed = 0; placed < 22; placed++)
+		for (int placed = 0; placed < 6; placed++)
 		{
 			GameObject piece = null;
-			for (int i = 0; i < 22; i++) if (loose.transform.GetChild(i).tag == "1") piece = loose.transform.GetChild(i).gameObject;
+			for (int i = 0; i < 6; i++) if (loose.transform.GetChild(i).tag == "1") piece = loose.transform.GetChild(i).gameObject;
 			iTween.Stop(piece);
 			int index = int.Parse(piece.name.Substring(5));
 			piece.transform.position = settled.transform.GetChild(index).position;
@@ -525,12 +539,12 @@ public class TouchTests : Stage
 			Assert.False(piece.activeSelf);
 			Assert.True(settled.transform.GetChild(index).GetComponent<Renderer>().enabled);
 			if (placed == 0) Assert.True(star.isPlaying);
-			Assert.Equal(placed < 21 ? 0 : 1, done.messages.Count);
+			Assert.Equal(placed < 5 ? 0 : 1, done.messages.Count);
 		}
 	}
 
 	[Fact]
-	public void Tilt_moves_within_the_bounds_and_brings_the_object_back_past_them()
+	public void Tilt_moves_within_the_bounds_and_brings_the_object_back_past_them_and_moves_up_or_down_once_a_frame_only_towards_a_bound_it_has_not_passed()
 	{
 		AccelerometerInput tilt = Add<AccelerometerInput>("tilted");
 		tilt.isHorizontal = true;
@@ -550,6 +564,12 @@ public class TouchTests : Stage
 		tilt.maxY = 1f;
 		Input.acceleration = new Vector3(0f, 0.1f, 0f);
 		UnityHost.Frame();
-		Assert.Equal(0.2f, tilt.transform.position.y, 3);
+		Assert.Equal(0.1f, tilt.transform.position.y, 3);
+		tilt.transform.position = new Vector3(0f, 1.5f, 0f);
+		UnityHost.Frame();
+		Assert.Equal(1.5f, tilt.transform.position.y, 3);
+		Input.acceleration = new Vector3(0f, -0.1f, 0f);
+		UnityHost.Frame();
+		Assert.Equal(1.4f, tilt.transform.position.y, 3);
 	}
 }
