@@ -40,9 +40,9 @@ public class FadeInPulse : MonoBehaviour
 		if (this.isFading)
 		{
 			this.currentTime += Time.deltaTime;
-			if (this.currentTime <= 0.5f)
+			if (this.currentTime <= timeItTakesToFade)
 			{
-				this.fadeValue = 1f - this.currentTime / 0.5f;
+				this.fadeValue = 1f - this.currentTime / timeItTakesToFade;
 				this.spr.color = new Color(1f, 1f, 1f, this.fadeValue);
 			}
 			else
@@ -54,9 +54,9 @@ public class FadeInPulse : MonoBehaviour
 		if (this.isAppearing)
 		{
 			this.currentTime += Time.deltaTime;
-			if (this.currentTime <= 0.5f)
+			if (this.currentTime <= timeItTakesToFade)
 			{
-				this.fadeValue = this.currentTime / 0.5f;
+				this.fadeValue = this.currentTime / timeItTakesToFade;
 				this.spr.color = new Color(1f, 1f, 1f, this.fadeValue);
 			}
 			else
