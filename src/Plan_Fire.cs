@@ -21,7 +21,7 @@ public class Plan_Fire : MonoBehaviour
 				//spawn object
 				if	(fire)
 				{
-						Rigidbody RB = Instantiate(Bullet, spawnpoint.transform.position, transform.rotation) as Rigidbody;
+						Instantiate(Bullet, spawnpoint.transform.position, transform.rotation);
 						fire	=	false;
 				}
 
