@@ -170,8 +170,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 			// Hit test. The spot's bounds min and max are halved and then added to its world
 			// position. For a sprite centered at 0,0 with size 2 by 2, this gives a zone from -0.5
 			// to 0.5 on each axis around the spot, half the sprite's width.
-			if ((float)rectSpr.transform.position.x > (float)spr1.transform.position.x + spr1.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr1.transform.position.y + spr1.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr1.transform.position.x + spr1.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr1.transform.position.y + spr1.GetBounds().max.y / 2 && !chk1)
+			if (rectSpr.transform.position.x > spr1.transform.position.x + spr1.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr1.transform.position.y + spr1.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr1.transform.position.x + spr1.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr1.transform.position.y + spr1.GetBounds().max.y / 2 && !chk1)
 			{	
 
 				// Finish branch. It runs one frame after the fade passes the threshold, so the
@@ -327,8 +327,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 		{
 			// Leave check. It passes when the hot-spot is outside this spot's zone, even for spots
 			// already finished.
-			if(! ((float)rectSpr.transform.position.x > (float)spr1.transform.position.x + spr1.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr1.transform.position.y + spr1.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr1.transform.position.x + spr1.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr1.transform.position.y + spr1.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr1.transform.position.x + spr1.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr1.transform.position.y + spr1.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr1.transform.position.x + spr1.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr1.transform.position.y + spr1.GetBounds().max.y / 2))
 			{	
 				// int.Parse throws if the tag is not numeric. An untagged sprite has the tag
 				// "Untagged", so each spot must carry "1" or "2" before its first leave check
@@ -348,8 +348,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr2 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr2.transform.position.x + spr2.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr2.transform.position.y + spr2.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr2.transform.position.x + spr2.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr2.transform.position.y + spr2.GetBounds().max.y / 2 && !chk2)
+			if (rectSpr.transform.position.x > spr2.transform.position.x + spr2.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr2.transform.position.y + spr2.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr2.transform.position.x + spr2.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr2.transform.position.y + spr2.GetBounds().max.y / 2 && !chk2)
 			{	
 
 				if(alphaVar2 > totalDecrease)
@@ -453,8 +453,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr2 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr2.transform.position.x + spr2.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr2.transform.position.y + spr2.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr2.transform.position.x + spr2.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr2.transform.position.y + spr2.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr2.transform.position.x + spr2.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr2.transform.position.y + spr2.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr2.transform.position.x + spr2.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr2.transform.position.y + spr2.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr2.tag)==2 && isStartParticle)
 				{
@@ -468,8 +468,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr3 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr3.transform.position.x + spr3.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr3.transform.position.y + spr3.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr3.transform.position.x + spr3.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr3.transform.position.y + spr3.GetBounds().max.y / 2 && !chk3)
+			if (rectSpr.transform.position.x > spr3.transform.position.x + spr3.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr3.transform.position.y + spr3.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr3.transform.position.x + spr3.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr3.transform.position.y + spr3.GetBounds().max.y / 2 && !chk3)
 			{	
 				// Unlike the other spots, here the done flag is set only after the effects have
 				// started; the result is the same because it is set before this method returns.
@@ -574,8 +574,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr3 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr3.transform.position.x + spr3.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr3.transform.position.y + spr3.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr3.transform.position.x + spr3.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr3.transform.position.y + spr3.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr3.transform.position.x + spr3.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr3.transform.position.y + spr3.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr3.transform.position.x + spr3.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr3.transform.position.y + spr3.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr3.tag)==2 && isStartParticle)
 				{
@@ -589,8 +589,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr4 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr4.transform.position.x + spr4.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr4.transform.position.y + spr4.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr4.transform.position.x + spr4.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr4.transform.position.y + spr4.GetBounds().max.y / 2 && !chk4)
+			if (rectSpr.transform.position.x > spr4.transform.position.x + spr4.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr4.transform.position.y + spr4.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr4.transform.position.x + spr4.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr4.transform.position.y + spr4.GetBounds().max.y / 2 && !chk4)
 			{	
 
 				if(alphaVar4 > totalDecrease)
@@ -693,8 +693,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr4 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr4.transform.position.x + spr4.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr4.transform.position.y + spr4.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr4.transform.position.x + spr4.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr4.transform.position.y + spr4.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr4.transform.position.x + spr4.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr4.transform.position.y + spr4.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr4.transform.position.x + spr4.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr4.transform.position.y + spr4.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr4.tag)==2 && isStartParticle)
 				{
@@ -708,8 +708,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr5 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr5.transform.position.x + spr5.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr5.transform.position.y + spr5.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr5.transform.position.x + spr5.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr5.transform.position.y + spr5.GetBounds().max.y / 2 && !chk5)
+			if (rectSpr.transform.position.x > spr5.transform.position.x + spr5.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr5.transform.position.y + spr5.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr5.transform.position.x + spr5.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr5.transform.position.y + spr5.GetBounds().max.y / 2 && !chk5)
 			{	
 				if(alphaVar5 > totalDecrease)
 				{
@@ -796,8 +796,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr5 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr5.transform.position.x + spr5.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr5.transform.position.y + spr5.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr5.transform.position.x + spr5.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr5.transform.position.y + spr5.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr5.transform.position.x + spr5.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr5.transform.position.y + spr5.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr5.transform.position.x + spr5.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr5.transform.position.y + spr5.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr5.tag)==2 && isStartParticle)
 				{
@@ -812,8 +812,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr6 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr6.transform.position.x + spr6.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr6.transform.position.y + spr6.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr6.transform.position.x + spr6.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr6.transform.position.y + spr6.GetBounds().max.y / 2 && !chk6)
+			if (rectSpr.transform.position.x > spr6.transform.position.x + spr6.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr6.transform.position.y + spr6.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr6.transform.position.x + spr6.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr6.transform.position.y + spr6.GetBounds().max.y / 2 && !chk6)
 			{	
 				if(alphaVar6 > totalDecrease)
 				{
@@ -890,8 +890,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr6 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr6.transform.position.x + spr6.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr6.transform.position.y + spr6.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr6.transform.position.x + spr6.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr6.transform.position.y + spr6.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr6.transform.position.x + spr6.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr6.transform.position.y + spr6.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr6.transform.position.x + spr6.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr6.transform.position.y + spr6.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr6.tag)==2 && isStartParticle)
 				{
@@ -905,8 +905,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr7 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr7.transform.position.x + spr7.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr7.transform.position.y + spr7.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr7.transform.position.x + spr7.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr7.transform.position.y + spr7.GetBounds().max.y / 2 && !chk7)
+			if (rectSpr.transform.position.x > spr7.transform.position.x + spr7.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr7.transform.position.y + spr7.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr7.transform.position.x + spr7.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr7.transform.position.y + spr7.GetBounds().max.y / 2 && !chk7)
 			{	
 				if(alphaVar7 > totalDecrease)
 				{
@@ -982,8 +982,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr7 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr7.transform.position.x + spr7.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr7.transform.position.y + spr7.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr7.transform.position.x + spr7.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr7.transform.position.y + spr7.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr7.transform.position.x + spr7.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr7.transform.position.y + spr7.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr7.transform.position.x + spr7.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr7.transform.position.y + spr7.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr7.tag)==2 && isStartParticle)
 				{
@@ -999,8 +999,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr8 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr8.transform.position.x + spr8.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr8.transform.position.y + spr8.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr8.transform.position.x + spr8.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr8.transform.position.y + spr8.GetBounds().max.y / 2 && !chk8)
+			if (rectSpr.transform.position.x > spr8.transform.position.x + spr8.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr8.transform.position.y + spr8.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr8.transform.position.x + spr8.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr8.transform.position.y + spr8.GetBounds().max.y / 2 && !chk8)
 			{	
 				if(alphaVar8 > totalDecrease)
 				{
@@ -1076,8 +1076,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr8 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr8.transform.position.x + spr8.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr8.transform.position.y + spr8.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr8.transform.position.x + spr8.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr8.transform.position.y + spr8.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr8.transform.position.x + spr8.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr8.transform.position.y + spr8.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr8.transform.position.x + spr8.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr8.transform.position.y + spr8.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr8.tag)==2 && isStartParticle)
 				{
@@ -1091,8 +1091,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr9 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr9.transform.position.x + spr9.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr9.transform.position.y + spr9.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr9.transform.position.x + spr9.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr9.transform.position.y + spr9.GetBounds().max.y / 2 && !chk9)
+			if (rectSpr.transform.position.x > spr9.transform.position.x + spr9.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr9.transform.position.y + spr9.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr9.transform.position.x + spr9.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr9.transform.position.y + spr9.GetBounds().max.y / 2 && !chk9)
 			{	
 				if(alphaVar9 > totalDecrease)
 				{
@@ -1169,8 +1169,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr9 != null)
 		{
-			if(! ((float)rectSpr.transform.position.x > (float)spr9.transform.position.x + spr9.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr9.transform.position.y + spr9.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr9.transform.position.x + spr9.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr9.transform.position.y + spr9.GetBounds().max.y / 2))
+			if(! (rectSpr.transform.position.x > spr9.transform.position.x + spr9.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr9.transform.position.y + spr9.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr9.transform.position.x + spr9.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr9.transform.position.y + spr9.GetBounds().max.y / 2))
 			{	
 				if(int.Parse(spr9.tag)==2 && isStartParticle)
 				{
@@ -1186,8 +1186,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr10 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr10.transform.position.x + spr10.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr10.transform.position.y + spr10.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr10.transform.position.x + spr10.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr10.transform.position.y + spr10.GetBounds().max.y / 2 && !chk10)
+			if (rectSpr.transform.position.x > spr10.transform.position.x + spr10.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr10.transform.position.y + spr10.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr10.transform.position.x + spr10.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr10.transform.position.y + spr10.GetBounds().max.y / 2 && !chk10)
 			{	
 				// Spots 10 through 15 have no finish stars, never change their tag and have no
 				// leave check. Their fading particles stop only when another spot's exit check
@@ -1260,8 +1260,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr11 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr11.transform.position.x + spr11.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr11.transform.position.y + spr11.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr11.transform.position.x + spr11.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr11.transform.position.y + spr11.GetBounds().max.y / 2 && !chk11)
+			if (rectSpr.transform.position.x > spr11.transform.position.x + spr11.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr11.transform.position.y + spr11.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr11.transform.position.x + spr11.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr11.transform.position.y + spr11.GetBounds().max.y / 2 && !chk11)
 			{	
 				if(alphaVar11 > totalDecrease)
 				{
@@ -1329,8 +1329,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr12 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr12.transform.position.x + spr12.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr12.transform.position.y + spr12.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr12.transform.position.x + spr12.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr12.transform.position.y + spr12.GetBounds().max.y / 2 && !chk12)
+			if (rectSpr.transform.position.x > spr12.transform.position.x + spr12.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr12.transform.position.y + spr12.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr12.transform.position.x + spr12.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr12.transform.position.y + spr12.GetBounds().max.y / 2 && !chk12)
 			{	
 				if(alphaVar12 > totalDecrease)
 				{
@@ -1395,8 +1395,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr13 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr13.transform.position.x + spr13.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr13.transform.position.y + spr13.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr13.transform.position.x + spr13.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr13.transform.position.y + spr13.GetBounds().max.y / 2 && !chk13)
+			if (rectSpr.transform.position.x > spr13.transform.position.x + spr13.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr13.transform.position.y + spr13.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr13.transform.position.x + spr13.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr13.transform.position.y + spr13.GetBounds().max.y / 2 && !chk13)
 			{	
 				if(alphaVar13 > totalDecrease)
 				{
@@ -1461,8 +1461,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr14 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr14.transform.position.x + spr14.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr14.transform.position.y + spr14.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr14.transform.position.x + spr14.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr14.transform.position.y + spr14.GetBounds().max.y / 2 && !chk14)
+			if (rectSpr.transform.position.x > spr14.transform.position.x + spr14.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr14.transform.position.y + spr14.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr14.transform.position.x + spr14.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr14.transform.position.y + spr14.GetBounds().max.y / 2 && !chk14)
 			{	
 				if(alphaVar14 > totalDecrease)
 				{
@@ -1527,8 +1527,8 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 
 		if(spr15 != null)
 		{
-			if ((float)rectSpr.transform.position.x > (float)spr15.transform.position.x + spr15.GetBounds().min.x / 2 && (float)rectSpr.transform.position.y > (float)spr15.transform.position.y + spr15.GetBounds().min.y / 2
-				&& (float)rectSpr.transform.position.x < (float)spr15.transform.position.x + spr15.GetBounds().max.x / 2 && (float)rectSpr.transform.position.y < (float)spr15.transform.position.y + spr15.GetBounds().max.y / 2 && !chk15)
+			if (rectSpr.transform.position.x > spr15.transform.position.x + spr15.GetBounds().min.x / 2 && rectSpr.transform.position.y > spr15.transform.position.y + spr15.GetBounds().min.y / 2
+				&& rectSpr.transform.position.x < spr15.transform.position.x + spr15.GetBounds().max.x / 2 && rectSpr.transform.position.y < spr15.transform.position.y + spr15.GetBounds().max.y / 2 && !chk15)
 			{	
 				if(alphaVar15 > totalDecrease)
 				{
