@@ -42,8 +42,8 @@ public class DragToy : MonoBehaviour
 		// 8. Each loop acts only when this object is the one found under that name.
 		for (int i = 0; i < 8; i++)
 		{
-			GameObject gameObject = GameObject.Find("bbtoy" + (i + 1));
-			if (gameObject != null && base.gameObject.transform.name == gameObject.transform.name)
+			GameObject bbtoy = GameObject.Find("bbtoy" + (i + 1));
+			if (bbtoy != null && base.gameObject.transform.name == bbtoy.transform.name)
 			{
 				GameObject.Find("toy" + (i + 1)).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.25f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 5;
@@ -51,8 +51,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int j = 0; j < 8; j++)
 		{
-			GameObject gameObject2 = GameObject.Find("toy" + (j + 1));
-			if (gameObject2 != null && base.gameObject.transform.name == gameObject2.transform.name)
+			GameObject toy = GameObject.Find("toy" + (j + 1));
+			if (toy != null && base.gameObject.transform.name == toy.transform.name)
 			{
 				base.gameObject.transform.localScale = new Vector2(0.5f, 0.5f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 20;
@@ -71,8 +71,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int k = 0; k < 8; k++)
 		{
-			GameObject gameObject3 = GameObject.Find("mtoy" + (k + 1));
-			if (gameObject3 != null && base.gameObject.transform.name == gameObject3.transform.name)
+			GameObject mtoy = GameObject.Find("mtoy" + (k + 1));
+			if (mtoy != null && base.gameObject.transform.name == mtoy.transform.name)
 			{
 				base.gameObject.transform.localScale = new Vector2(1.3f, 1.3f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 20;
@@ -80,8 +80,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int l = 0; l < 8; l++)
 		{
-			GameObject gameObject4 = GameObject.Find("btoy" + (l + 1));
-			if (gameObject4 != null && base.gameObject.transform.name == gameObject4.transform.name)
+			GameObject btoy = GameObject.Find("btoy" + (l + 1));
+			if (btoy != null && base.gameObject.transform.name == btoy.transform.name)
 			{
 				base.gameObject.transform.localScale = new Vector2(0.8f, 0.8f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 20;
@@ -98,16 +98,16 @@ public class DragToy : MonoBehaviour
 		}
 		for (int m = 0; m < 8; m++)
 		{
-			GameObject gameObject5 = GameObject.Find("btoyy" + (m + 1));
-			if (gameObject5 != null && base.gameObject.transform.name == gameObject5.transform.name)
+			GameObject btoyy = GameObject.Find("btoyy" + (m + 1));
+			if (btoyy != null && base.gameObject.transform.name == btoyy.transform.name)
 			{
 				GameObject.Find("rToy" + (m + 1)).transform.GetChild(0).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			}
 		}
 		for (int n = 0; n < 8; n++)
 		{
-			GameObject gameObject6 = GameObject.Find("rToy" + (n + 1));
-			if (gameObject6 != null && base.gameObject.transform.name == gameObject6.transform.name)
+			GameObject rToy = GameObject.Find("rToy" + (n + 1));
+			if (rToy != null && base.gameObject.transform.name == rToy.transform.name)
 			{
 				iTween.Stop(base.gameObject);
 				// Children are detached so they stay behind and are not dragged or rescaled with
@@ -121,9 +121,9 @@ public class DragToy : MonoBehaviour
 
 	private void OnMouseDrag()
 	{
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-		Vector3 position2 = Camera.main.ScreenToWorldPoint(position) + this.offset;
-		base.transform.position = position2;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + this.offset;
+		base.transform.position = curPosition;
 		if (this.ActionMoveEvent != null)
 		{
 			this.ActionMoveEvent();
@@ -136,8 +136,8 @@ public class DragToy : MonoBehaviour
 		base.gameObject.transform.position = DragToy.setPosOnUP;
 		for (int i = 0; i < 8; i++)
 		{
-			GameObject gameObject = GameObject.Find("bbtoy" + (i + 1));
-			if (gameObject != null && base.gameObject.transform.name == gameObject.transform.name)
+			GameObject bbtoy = GameObject.Find("bbtoy" + (i + 1));
+			if (bbtoy != null && base.gameObject.transform.name == bbtoy.transform.name)
 			{
 				GameObject.Find("toy" + (i + 1)).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 			}
@@ -157,8 +157,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int i = 0; i < 8; i++)
 		{
-			GameObject gameObject2 = GameObject.Find("btoyy" + (i + 1));
-			if (gameObject2 != null && base.gameObject.transform.name == gameObject2.transform.name)
+			GameObject btoyy = GameObject.Find("btoyy" + (i + 1));
+			if (btoyy != null && base.gameObject.transform.name == btoyy.transform.name)
 			{
 				// The tag must parse as an integer, or int.Parse throws here.
 				if (int.Parse(base.gameObject.tag) == 1)
@@ -170,8 +170,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int j = 0; j < 8; j++)
 		{
-			GameObject gameObject3 = GameObject.Find("rToy" + (j + 1));
-			if (gameObject3 != null && base.gameObject.transform.name == gameObject3.transform.name)
+			GameObject rToy = GameObject.Find("rToy" + (j + 1));
+			if (rToy != null && base.gameObject.transform.name == rToy.transform.name)
 			{
 				base.gameObject.transform.localScale = new Vector2(1f, 1f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 1;
@@ -179,8 +179,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int k = 0; k < 8; k++)
 		{
-			GameObject gameObject4 = GameObject.Find("toy" + (k + 1));
-			if (gameObject4 != null && base.gameObject.transform.name.Equals(gameObject4.transform.name))
+			GameObject toy = GameObject.Find("toy" + (k + 1));
+			if (toy != null && base.gameObject.transform.name.Equals(toy.transform.name))
 			{
 				base.gameObject.transform.localScale = new Vector2(1f, 1f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 10;
@@ -197,8 +197,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int l = 0; l < 8; l++)
 		{
-			GameObject gameObject5 = GameObject.Find("mtoy" + (l + 1));
-			if (gameObject5 != null && base.gameObject.transform.name.Equals(gameObject5.transform.name))
+			GameObject mtoy = GameObject.Find("mtoy" + (l + 1));
+			if (mtoy != null && base.gameObject.transform.name.Equals(mtoy.transform.name))
 			{
 				base.gameObject.transform.localScale = new Vector2(1f, 1f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 10;
@@ -206,8 +206,8 @@ public class DragToy : MonoBehaviour
 		}
 		for (int m = 0; m < 8; m++)
 		{
-			GameObject gameObject6 = GameObject.Find("btoy" + (m + 1));
-			if (gameObject6 != null && base.gameObject.transform.name.Equals(gameObject6.transform.name))
+			GameObject btoy = GameObject.Find("btoy" + (m + 1));
+			if (btoy != null && base.gameObject.transform.name.Equals(btoy.transform.name))
 			{
 				base.gameObject.transform.localScale = new Vector2(1f, 1f);
 				base.gameObject.transform.GetComponent<Renderer>().sortingOrder = 10;

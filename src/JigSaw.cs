@@ -20,10 +20,10 @@ public class JigSaw : MonoBehaviour
 		// "settledObjects".
 		for (int i = 0; i < GameObject.Find("settledObjects").transform.childCount; i++)
 		{
-			GameObject gameObject = GameObject.Find("setUpObjects").transform.GetChild(i).transform.gameObject;
-			this.setUpObjects.Add(gameObject);
-			GameObject gameObject2 = GameObject.Find("settledObjects").transform.GetChild(i).transform.gameObject;
-			this.settledObjects.Add(gameObject2);
+			GameObject piece = GameObject.Find("setUpObjects").transform.GetChild(i).transform.gameObject;
+			this.setUpObjects.Add(piece);
+			GameObject settledPiece = GameObject.Find("settledObjects").transform.GetChild(i).transform.gameObject;
+			this.settledObjects.Add(settledPiece);
 		}
 	}
 
@@ -31,18 +31,18 @@ public class JigSaw : MonoBehaviour
 	{
 		for (int i = 0; i < this.setUpObjects.Count; i++)
 		{
-			GameObject gameObject = (GameObject)this.setUpObjects[i];
-			GameObject gameObject2 = (GameObject)this.settledObjects[i];
+			GameObject piece = (GameObject)this.setUpObjects[i];
+			GameObject settledPiece = (GameObject)this.settledObjects[i];
 			// Only the piece tagged "1", the one currently offered, can settle. Retagging it to
 			// "2" stops it settling twice.
-			if (gameObject.GetComponent<Collider>().bounds.Intersects(gameObject2.GetComponent<Collider>().bounds) && gameObject.tag.Equals("1"))
+			if (piece.GetComponent<Collider>().bounds.Intersects(settledPiece.GetComponent<Collider>().bounds) && piece.tag.Equals("1"))
 			{
-				gameObject.tag = "2";
-				base.StartCoroutine(this.starsAnim(gameObject2));
+				piece.tag = "2";
+				base.StartCoroutine(this.starsAnim(settledPiece));
 				this.objCounter++;
-				gameObject.GetComponent<Renderer>().enabled = false;
-				gameObject2.GetComponent<Renderer>().enabled = true;
-				iTween.PunchScale(gameObject2, iTween.Hash(new object[]
+				piece.GetComponent<Renderer>().enabled = false;
+				settledPiece.GetComponent<Renderer>().enabled = true;
+				iTween.PunchScale(settledPiece, iTween.Hash(new object[]
 				{
 					"x",
 					0.2f,
@@ -51,7 +51,7 @@ public class JigSaw : MonoBehaviour
 					"time",
 					1f
 				}));
-				gameObject.SetActive(false);
+				piece.SetActive(false);
 				// After the last piece the completion callback is sent; otherwise another piece is
 				// offered.
 				if (this.objCounter != this.setUpObjects.Count)
