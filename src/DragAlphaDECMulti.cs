@@ -126,9 +126,9 @@ public class DragAlphaDECMulti : MonoBehaviour
 	private void OnMouseDrag()
 	{
 		// The same z and offset as on press keep the tool moving with the cursor without jumping.
-		Vector3 position = new Vector3(UnityEngine.Input.mousePosition.x, UnityEngine.Input.mousePosition.y, this.screenPoint.z);
-		Vector3 vector = UnityEngine.Camera.main.ScreenToWorldPoint(position) + this.offset;
-		base.transform.position = vector;
+		Vector3 curScreenPoint = new Vector3(UnityEngine.Input.mousePosition.x, UnityEngine.Input.mousePosition.y, this.screenPoint.z);
+		Vector3 curPosition = UnityEngine.Camera.main.ScreenToWorldPoint(curScreenPoint) + this.offset;
+		base.transform.position = curPosition;
 		if (this.spr1 != null)
 		{
 			// The hit test for each mark uses the position of rectSpr, not this tool. The box

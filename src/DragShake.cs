@@ -39,12 +39,12 @@ public class DragShake : MonoBehaviour
 
 	private void OnMouseDrag()
 	{
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + this.offset;
 		// Outside this box the object stays where it was, but the move event still fires below.
-		if (vector.x < 1.926316 && vector.x > -2.001303 && vector.y > -3.518781 && vector.y < 3.447724)
+		if (curPosition.x < 1.926316 && curPosition.x > -2.001303 && curPosition.y > -3.518781 && curPosition.y < 3.447724)
 		{
-			base.transform.position = vector;
+			base.transform.position = curPosition;
 		}
 		if (this.ActionMoveEvent != null)
 		{

@@ -47,11 +47,11 @@ public class DragSwipe : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-		Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + this.offset;
 		// A swipe step counts only when the pointer is left of and below both the start point and
 		// the "c10" object.
-		if (vector.x < DragSwipe.setPosOnUP.x && vector.y < DragSwipe.setPosOnUP.y && vector.x < GameObject.Find("c10").transform.position.x && vector.y < GameObject.Find("c10").transform.position.y)
+		if (curPosition.x < DragSwipe.setPosOnUP.x && curPosition.y < DragSwipe.setPosOnUP.y && curPosition.x < GameObject.Find("c10").transform.position.x && curPosition.y < GameObject.Find("c10").transform.position.y)
 		{
 			this.counter++;
 			Debug.Log("counter" + this.counter);
