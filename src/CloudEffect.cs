@@ -14,13 +14,13 @@ public class CloudEffect : MonoBehaviour {
 	private			float	newPOsy;
 	// Use this for initialization
 	void Start () {
-		moveLeft();
+		moveToFinal();
 	}
 	
 	/// <summary>
 	/// The coroutine waits exactly time, matching the tween's duration, then swaps the endpoints.
 	/// </summary>
-	void moveLeft()
+	void moveToFinal()
 	{
 		StartCoroutine(reposition());
 		iTween.MoveTo(gameObject, iTween.Hash("x",finalx,"y",finaly,"time",time, "easeType", iTween.EaseType.linear));
@@ -57,7 +57,7 @@ public class CloudEffect : MonoBehaviour {
 			gameObject.transform.position	=	new Vector2	(initialx,initialy);
 		}
 		
-		moveLeft();
+		moveToFinal();
 	}
 	
 	// Update is called once per frame

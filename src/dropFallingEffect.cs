@@ -17,11 +17,11 @@ public class dropFallingEffect: MonoBehaviour {
 	{
 		// The first fall starts from the placed position. Later falls start from initialx and
 		// initialy.
-		moveLeft ();
+		moveToFinal ();
 	}
 
 	// main function
-	void moveLeft()
+	void moveToFinal()
 	{
 		//since we normally cant give add time delay to iTween , we make third party twening for this
 		iTween.MoveTo(gameObject,iTween.Hash("x",finalx,"y",finaly,"time",time,"easeType",iTween.EaseType.linear));
@@ -35,7 +35,7 @@ public class dropFallingEffect: MonoBehaviour {
 		yield return new WaitForSeconds (time);
 		// The object jumps back instead of tweening, so each cycle restarts instantly after time.
 		gameObject.transform.position = new Vector2 (initialx, initialy);
-		moveLeft ();
+		moveToFinal ();
 	}
 
 	// Update is called once per frame
