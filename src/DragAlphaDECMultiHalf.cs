@@ -157,8 +157,7 @@ public class DragAlphaDECMultiHalf : MonoBehaviour {
 	/// </summary>
 	void OnMouseDrag()
 	{
-		var curPosX = Input.mousePosition.x ;
-		Vector3 curScreenPoint = new Vector3(curPosX, Input.mousePosition.y, screenPoint.z);
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		transform.position = curPosition;
 
